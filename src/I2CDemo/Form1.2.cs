@@ -108,6 +108,168 @@ namespace I2CDemo
         }
 
         /// <summary>
+        /// The config register starts with all bits clear, which is also 9-bit resolution.
+        /// </summary>
+        private void initialize_config_param()
+        {
+            m_temp_config = new TEMP_CONFIG();
+            m_temp_config.resolution = TEMP_RESOLUTION.Bit_9;
+        }
+
+        private bool read_temp_config(ref byte p_config)
+        {
+            byte[] l_buffer = new byte[1];
+            string l_error_string = "";
+
+            bool l_status = I2CM.Read(m_Temp_Slave_Addr, m_Temp_Config_Reg, (byte)1, ref l_buffer, ref l_error_string);
+
+            if (l_status == false)
+                Device.Reset_Control_Block();
+            else
+                p_config = l_buffer[0];
+
+            return l_status;
+        }
+
+        private bool write_temp_config(byte p_config)
+        {
+            byte[] l_buffer = new byte[] { p_config };
+            string l_error_string = "";
+
+            bool l_status = I2CM.Write(m_Temp_Slave_Addr, m_Temp_Config_Reg, (byte)1, ref l_buffer, ref l_error_string);
+
+            if (l_status == false)
+                Device.Reset_Control_Block();
+
+            return l_status;
+        }
+
+        /// <summary>
+        /// Reads a two-byte temperature register: high byte first, signed, 1/256 degree C a count.
+        /// </summary>
+        private bool read_temp_register(byte p_register, ref double p_degrees)
+        {
+            byte[] l_buffer = new byte[2];
+            string l_error_string = "";
+
+            bool l_status = I2CM.Read(m_Temp_Slave_Addr, p_register, (byte)2, ref l_buffer, ref l_error_string);
+
+            if (l_status == false)
+            {
+                Device.Reset_Control_Block();
+                toolStripStatusLabel1.Text = "Status: Error Reading Temperature";
+            }
+            else
+                p_degrees = (short)((l_buffer[0] << 8) + l_buffer[1]) / 256.0;
+
+            return l_status;
+        }
+
+        /// <summary>
+        /// One temperature curve; its list drops the oldest point past m_MAX_CHART_POINTS.
+        /// </summary>
+        private void initialize_temp_chart()
+        {
+            ZedGraph.GraphPane l_pane = zedGraphControl_Temperature.GraphPane;
+
+            l_pane.Title.Text = "Temperature";
+            l_pane.XAxis.Title.Text = "Time";
+            l_pane.XAxis.Type = ZedGraph.AxisType.Date;
+            l_pane.XAxis.Scale.Format = "HH:mm:ss";
+            l_pane.YAxis.Title.Text = "Degrees C";
+            l_pane.AddCurve("Temperature", new ZedGraph.RollingPointPairList(m_MAX_CHART_POINTS), Color.Red, ZedGraph.SymbolType.Circle);
+        }
+
+        /// <summary>
+        /// Runs only while the sensor is marked as attached, as the ADC tick does.
+        /// </summary>
+        private void timer_Temperature_Tick(object sender, EventArgs e)
+        {
+            if (m_sensor_is_attached)
+            {
+                if (!board_is_attached())
+                {
+                    m_sensor_is_attached = false;
+
+                    gaugeContainer_Temperature.LinearGauges[0].Pointers[0].Value = 0;
+                    gaugeContainer_Data.NumericIndicators[0].Value = Double.NaN;
+
+                    m_look_for_board.Set();     // Set an event so we look right away.
+                    return;
+                }
+
+                gaugeContainer_LED.StateIndicators["FAN"].FillColor = Color.LawnGreen;
+
+                double l_temperature = 0;
+                double l_limit = 0;
+                double l_hyst = 0;
+
+                if (read_temp_register(0, ref l_temperature) &&
+                    read_temp_register(m_Temp_Limit_Reg, ref l_limit) &&
+                    read_temp_register(m_Temp_Hyst_Reg, ref l_hyst))
+                {
+                    gaugeContainer_Temperature.LinearGauges[0].Pointers[0].Value = l_temperature;
+                    gaugeContainer_Data.NumericIndicators[0].Value = l_temperature;
+
+                    ZedGraph.IPointListEdit l_points = zedGraphControl_Temperature.GraphPane.CurveList[0].Points as ZedGraph.IPointListEdit;
+                    l_points.Add(new ZedGraph.XDate(DateTime.Now), l_temperature);
+                    zedGraphControl_Temperature.AxisChange();
+                    zedGraphControl_Temperature.Invalidate();
+
+                    // The limit and hysteresis knobs are shown from the first update on.
+                    gaugeContainer_Temperature.LinearGauges[3].Pointers[0].Value = l_limit;
+                    gaugeContainer_Temperature.LinearGauges[3].Visible = true;
+                    gaugeContainer_Temperature.LinearGauges[4].Pointers[0].Value = l_hyst;
+                    gaugeContainer_Temperature.LinearGauges[4].Visible = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Pressing on a knob (hand cursor) starts a drag; polling stops so it does not move the
+        /// knob under the mouse.
+        /// </summary>
+        private void gaugeContainer_Temperature_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (gaugeContainer_Temperature.Cursor == Cursors.Hand)
+            {
+                m_dragging_pointer = true;
+                // Gauge 3 holds the limit knob and gauge 4 the hysteresis knob.
+                m_temp_drag_gauge = (gaugeContainer_Temperature.HitTest(e.X, e.Y).Name == "LimitPointer") ? 3 : 4;
+                timer_Temperature.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Writes the dragged limit or hysteresis in the reading's format, in the half degrees the
+        /// device keeps, then restarts polling.
+        /// </summary>
+        private void gaugeContainer_Temperature_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (m_dragging_pointer == false)
+                return;
+
+            m_dragging_pointer = false;
+
+            byte l_register = (m_temp_drag_gauge == 3) ? m_Temp_Limit_Reg : m_Temp_Hyst_Reg;
+            short l_count = (short)(Math.Round(gaugeContainer_Temperature.LinearGauges[m_temp_drag_gauge].Pointers[0].Value * 2) * 128);
+            byte[] l_buffer = new byte[] { (byte)(l_count >> 8), (byte)l_count };
+            string l_error_string = "";
+
+            if (I2CM.Write(m_Temp_Slave_Addr, l_register, (byte)2, ref l_buffer, ref l_error_string))
+            {
+                toolStripStatusLabel1.Text = string.Format("Status: {0} set to {1:0.0} C", (m_temp_drag_gauge == 3) ? "Limit" : "Hysteresis", l_count / 256.0);
+            }
+            else
+            {
+                Device.Reset_Control_Block();
+                toolStripStatusLabel1.Text = "Status: Error Writing Temperature Limit";
+            }
+
+            timer_Temperature.Enabled = checkBox_temp_polling.Checked;
+        }
+
+        /// <summary>
         /// The hand cursor is what MouseDown later checks to decide whether a drag has started, so
         /// this hit test sets the rule for dragging.
         /// </summary>
