@@ -44,6 +44,52 @@ namespace I2CDemo
       StateIndicator[] m_olat             = new StateIndicator[8];
       bool m_we_need_to_read_IO           = true;
 
+      public static bool m_PKS_attached   = false;
+      public static bool m_help_is_visible = false;
+      public static bool m_about_is_visible = false;
+      bool m_sensor_is_attached           = false;
+      bool m_form_is_closing              = false;
+      bool m_dragging_pointer             = false;
+      bool m_adc_needs_to_ramp_up         = false;
+      int m_temp_drag_gauge               = 3;
+      System.Threading.AutoResetEvent m_look_for_board;
+      System.Threading.Thread m_thread_search_for_sensor;
+      About m_about;
+      I2CHelp m_help;
+      TEMP_CONFIG m_temp_config;
+      int m_num_temp_width;
+
+      Byte m_io_iodir_reg                 = 0;
+      Byte m_io_ipol_reg                  = 0;
+      Byte m_io_gpinten_reg               = 0;
+      Byte m_io_defval_reg                = 0;
+      Byte m_io_intcon_reg                = 0;
+      Byte m_io_gppu_reg                  = 0;
+      Byte m_io_intf_reg                  = 0;
+      Byte m_io_intcap_reg                = 0;
+      Byte m_io_gpio_reg                  = 0;
+      Byte m_io_olat_reg                  = 0;
+
+      const int EEPROM_SIZE               = 256;
+      const int OFF                       = 30;     //width of an EE grid column
+
+      //the tab pages, in order; I2CHelp's help indices follow it
+      enum TAB_INDEX { EEPROM_INDEX, TEMP_INDEX, ADC_INDEX, DAC_INDEX, IO_INDEX };
+
+      //*** *** device notification *** ***//
+      const int WM_DEVICECHANGE               = 0x0219;
+      const int DBT_DEVICEARRIVAL             = 0x8000;
+      const int DBT_DEVICEREMOVECOMPLETE      = 0x8004;
+      const int DBT_DEVTYP_DEVICEINTERFACE    = 5;
+      const int DEVICE_NOTIFY_WINDOW_HANDLE   = 0;
+      static IntPtr DeviceNotificationHandle;
+
+      [DllImport("user32.dll", CharSet = CharSet.Auto)]
+      static extern IntPtr RegisterDeviceNotification(IntPtr hRecipient, IntPtr NotificationFilter, Int32 Flags);
+
+      [DllImport("user32.dll")]
+      static extern bool UnregisterDeviceNotification(IntPtr Handle);
+
 //*** *** form1 class functions *** ***//
 public Form1()
    {
