@@ -230,21 +230,28 @@ namespace Dundas.Gauges.WinControl
         internal abstract double fraction_at(Point p_point);
     }
 
-    public class CircularGauge : Gauge
+    public abstract class Gauge<T> : Gauge where T : Pointer, new()
     {
-        public CircularGauge(string p_name, double p_minimum, double p_maximum)
+        protected Gauge(string p_name, double p_minimum, double p_maximum)
         {
             Name = p_name;
             Minimum = p_minimum;
             Maximum = p_maximum;
-            Pointers = new List<CircularPointer> { new CircularPointer { Name = p_name + "Pointer", m_gauge = this } };
+            Pointers = new List<T> { new T { Name = p_name + "Pointer", m_gauge = this } };
         }
 
-        public List<CircularPointer> Pointers { get; private set; }
+        public List<T> Pointers { get; private set; }
 
         internal override Pointer pointer
         {
             get { return Pointers[0]; }
+        }
+    }
+
+    public class CircularGauge : Gauge<CircularPointer>
+    {
+        public CircularGauge(string p_name, double p_minimum, double p_maximum) : base(p_name, p_minimum, p_maximum)
+        {
         }
 
         // The scale runs clockwise from 225 degrees (lower left) to -45 degrees (lower right).
@@ -291,21 +298,10 @@ namespace Dundas.Gauges.WinControl
         }
     }
 
-    public class LinearGauge : Gauge
+    public class LinearGauge : Gauge<LinearPointer>
     {
-        public LinearGauge(string p_name, double p_minimum, double p_maximum)
+        public LinearGauge(string p_name, double p_minimum, double p_maximum) : base(p_name, p_minimum, p_maximum)
         {
-            Name = p_name;
-            Minimum = p_minimum;
-            Maximum = p_maximum;
-            Pointers = new List<LinearPointer> { new LinearPointer { Name = p_name + "Pointer", m_gauge = this } };
-        }
-
-        public List<LinearPointer> Pointers { get; private set; }
-
-        internal override Pointer pointer
-        {
-            get { return Pointers[0]; }
         }
 
         // A vertical bar with Minimum at the bottom.
