@@ -59,7 +59,7 @@ namespace I2CDemo
         {
             bool ret_val = false;
 
-            string current_dir = Directory.GetCurrentDirectory();
+            string current_dir = Path.GetDirectoryName(typeof(About).Assembly.Location);
             current_dir += "\\I2CDemo.exe";
             if (File.Exists(current_dir))
             {
@@ -80,7 +80,7 @@ namespace I2CDemo
         {
             bool ret_val = false;
 
-            string current_dir = Directory.GetCurrentDirectory();
+            string current_dir = Path.GetDirectoryName(typeof(PICkitS.Basic).Assembly.Location);
             current_dir += "\\PICkitS.dll";
             if (File.Exists(current_dir))
             {

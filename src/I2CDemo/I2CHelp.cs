@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace I2CDemo
@@ -45,22 +46,22 @@ namespace I2CDemo
                     switch (p_index)
                     {
                         case 0:
-                            // Relative paths resolve against the current working directory, so the
-                            // .rtf files must be there.
-                            richTextBox_Help.LoadFile("EEPROM.rtf");        // *** note the help files are loaded by relative path
+                            // The .rtf files are loaded from the program's own folder, whatever the
+                            // current working directory.
+                            richTextBox_Help.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EEPROM.rtf"));        // *** note the help files are loaded from the program's folder
                             break;
 
                         case 1:
-                            richTextBox_Help.LoadFile("TEMP.rtf");
+                            richTextBox_Help.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TEMP.rtf"));
                             break;
                         case 2:
-                            richTextBox_Help.LoadFile("ADC.rtf");
+                            richTextBox_Help.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ADC.rtf"));
                             break;
                         case 3:
-                            richTextBox_Help.LoadFile("DAC.rtf");
+                            richTextBox_Help.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DAC.rtf"));
                             break;
                         case 4:
-                            richTextBox_Help.LoadFile("IO.rtf");
+                            richTextBox_Help.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IO.rtf"));
                             break;
                         default:
                             break;
