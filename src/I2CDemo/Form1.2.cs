@@ -28,9 +28,9 @@ namespace I2CDemo
                 // leaves the bit at zero.
                 l_val &= 0xFD;
 
+                m_temp_config.interupt_mode = checkBox_Temp_Interrupt.Checked;
                 if (checkBox_Temp_Interrupt.Checked)
                 {
-                    m_temp_config.interupt_mode = true;
                     // Sets bit 1, e.g. 0x01 becomes 0x03.
                     l_val |= 0x02;
                 }
@@ -69,9 +69,9 @@ namespace I2CDemo
                 // 0xFE clears bit 0 only, e.g. 0x03 becomes 0x02.
                 l_val &= 0xFE;
 
+                m_temp_config.shut_down_bit = checkBox_Temp_Shutdown.Checked;
                 if (checkBox_Temp_Shutdown.Checked)
                 {
-                    m_temp_config.shut_down_bit = true;
                     // Sets bit 0, e.g. 0x02 becomes 0x03.
                     l_val |= 0x01;
                 }
