@@ -347,9 +347,13 @@ private void search_for_sensor()
          // goes back to waiting.
          if (m_PKS_attached == true)
             {
-            // These labels and indicators are set from the background thread, not the UI thread.
-            toolStripStatusLabel1.Text = "Status: Looking for Board";
-            gaugeContainer_LED.StateIndicators["FAN"].FillColor = Color.DarkOliveGreen;
+            // These labels and indicators are set on the UI thread; BeginInvoke doesn't wait, so
+            // the UI thread can join this thread while closing.
+            this.BeginInvoke((MethodInvoker)delegate
+               {
+               toolStripStatusLabel1.Text = "Status: Looking for Board";
+               gaugeContainer_LED.StateIndicators["FAN"].FillColor = Color.DarkOliveGreen;
+               });
             m_sensor_is_attached = false;
             //as long as the board isn't attached, look for it
             while ((m_sensor_is_attached == false) && (m_form_is_closing == false) && (m_PKS_attached == true))
@@ -357,7 +361,7 @@ private void search_for_sensor()
                if (find_board() == true)
                   {
                   m_sensor_is_attached = true;
-                  toolStripStatusLabel1.Text = "Status: Normal Operation";
+                  this.BeginInvoke((MethodInvoker)delegate { toolStripStatusLabel1.Text = "Status: Normal Operation"; });
                   break;
                   }
                //when not found, wait one second before re-check
@@ -624,18 +628,16 @@ public static void HandleException(string moduleName, System.Exception e)
 private void Form1_FormClosing(object sender, FormClosingEventArgs e)
    {
    m_form_is_closing = true;
+   // The search thread is joined whether or not the adapter is attached; m_form_is_closing lets
+   // both its loops exit, so the join can finish and the event is closed only after it.
+   if ((m_thread_search_for_sensor != null) && (m_thread_search_for_sensor.IsAlive == true))
+      m_thread_search_for_sensor.Join();
    if (m_PKS_attached == true)
       {
       m_PKS_attached = false;
-      // The search thread is joined only when the adapter was attached; clearing m_PKS_attached
-      // first lets its inner loop exit so the join can finish.
-      if ((m_thread_search_for_sensor != null) && (m_thread_search_for_sensor.IsAlive == true))
-         m_thread_search_for_sensor.Join();
       PICkitS.Basic.Cleanup();
       StopReceivingDeviceNotifications();
       }
-   // The event is closed after the join, but when no adapter was attached the background thread
-   // may still be waiting on it.
    m_look_for_board.Close();
    } //Form1_FormClosing
 //****************************************************************
