@@ -322,10 +322,10 @@ namespace I2CDemo
                 // 5.00, about 2.50 V.
                 double l_adc_volt = ((double)l_raw_adc / 4095) * l_source_voltage;
 
-                (gaugeContainer_ADC.CircularGauges[0].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).Value = l_adc_volt;
+                gaugeContainer_ADC.CircularGauges[0].Pointers[0].Value = l_adc_volt;
                 gaugeContainer_ADC.NumericIndicators[0].Value = l_adc_volt;
 
-                (gaugeContainer_ADC.CircularGauges["Raw"].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).Value = l_raw_adc;
+                gaugeContainer_ADC.CircularGauges["Raw"].Pointers[0].Value = l_raw_adc;
                 gaugeContainer_ADC.NumericIndicators[1].Value = l_raw_adc;
 
                 // Register boxes are refreshed only while coupling is on; otherwise they keep what
@@ -361,13 +361,13 @@ namespace I2CDemo
             // Get the measured source voltage from the board
             I2CM.Get_Source_Voltage(ref l_source_voltage, ref l_conversion_status);
 
-            (gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0] as Dundas.Gauges.WinControl.LinearPointer).Value =
+            gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0].Value =
             l_source_voltage;
 
             // The label shows the pointer's value rounded to two decimals, and the MouseUp handler
             // later parses this same text.
             label_adc_source_voltage.Text =
-                string.Format("{0:0.00}", (gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0] as Dundas.Gauges.WinControl.LinearPointer).Value);
+                string.Format("{0:0.00}", gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0].Value);
 
             return l_source_voltage;
         }
@@ -406,13 +406,13 @@ namespace I2CDemo
                 {
                     m_sensor_is_attached = false;
 
-                    (gaugeContainer_ADC.CircularGauges[0].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).Value = 0;
-                    (gaugeContainer_ADC.CircularGauges["Raw"].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).Value = 0;
+                    gaugeContainer_ADC.CircularGauges[0].Pointers[0].Value = 0;
+                    gaugeContainer_ADC.CircularGauges["Raw"].Pointers[0].Value = 0;
 
                     gaugeContainer_ADC.NumericIndicators[0].Value = Double.NaN;
                     gaugeContainer_ADC.NumericIndicators[1].Value = Double.NaN;
 
-                    (gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0] as Dundas.Gauges.WinControl.LinearPointer).Value = 0;
+                    gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0].Value = 0;
 
                     // Force the adc to ramp up next time the board is seen
                     m_adc_needs_to_ramp_up = true;
@@ -539,7 +539,7 @@ namespace I2CDemo
         private void gaugeContainer_adc_Source_volt_PointerPositionChange(object sender, Dundas.Gauges.WinControl.PointerPositionChangeArg e)
         {
             label_adc_source_voltage.Text =
-                string.Format("{0:0.00}", (gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0] as Dundas.Gauges.WinControl.LinearPointer).Value);
+                string.Format("{0:0.00}", gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0].Value);
         }
 
         /// <summary>
@@ -551,7 +551,7 @@ namespace I2CDemo
             if (gaugeContainer_adc_Source_volt.Cursor == Cursors.Hand)
                 m_dragging_pointer = true;
 
-            (gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0] as Dundas.Gauges.WinControl.LinearPointer).DampeningEnabled = false;
+            gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0].DampeningEnabled = false;
             timer_ADC.Enabled = false;
         }
 
@@ -563,7 +563,7 @@ namespace I2CDemo
         {
             m_dragging_pointer = false;
 
-            (gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0] as Dundas.Gauges.WinControl.LinearPointer).DampeningEnabled = true;
+            gaugeContainer_adc_Source_volt.LinearGauges[0].Pointers[0].DampeningEnabled = true;
             // The voltage comes from the two-decimal label, not from the pointer, so the value
             // sent is rounded to 0.01 V.
             double l_source_voltage = Convert.ToDouble(label_adc_source_voltage.Text);
@@ -631,7 +631,7 @@ namespace I2CDemo
                 toolStripStatusLabel1.Text = "Status: Error Updating DAC";
             }
 
-            (gaugeContainer_DAC.CircularGauges[1].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).DampeningEnabled = true;
+            gaugeContainer_DAC.CircularGauges[1].Pointers[0].DampeningEnabled = true;
             gaugeContainer_DAC.NumericIndicators[1].DampeningEnabled = true;
         }
 
@@ -643,12 +643,12 @@ namespace I2CDemo
         {
             // The dial can be dragged past 1023, so values above it are pulled back to keep the
             // count within 10 bits.
-            if ((gaugeContainer_DAC.CircularGauges[0].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).Value > 1023)
-                (gaugeContainer_DAC.CircularGauges[0].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).Value = 1023;
+            if (gaugeContainer_DAC.CircularGauges[0].Pointers[0].Value > 1023)
+                gaugeContainer_DAC.CircularGauges[0].Pointers[0].Value = 1023;
 
-            gaugeContainer_DAC.NumericIndicators[0].Value = (gaugeContainer_DAC.CircularGauges[0].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).Value;
+            gaugeContainer_DAC.NumericIndicators[0].Value = gaugeContainer_DAC.CircularGauges[0].Pointers[0].Value;
 
-            (gaugeContainer_DAC.CircularGauges[1].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).Value =
+            gaugeContainer_DAC.CircularGauges[1].Pointers[0].Value =
                 gaugeContainer_DAC.NumericIndicators[0].Value * m_dac_source_voltage / 1024;
             gaugeContainer_DAC.NumericIndicators[1].Value =
                 gaugeContainer_DAC.NumericIndicators[0].Value * m_dac_source_voltage / 1024;
@@ -690,8 +690,8 @@ namespace I2CDemo
             if (gaugeContainer_DAC.Cursor == Cursors.Hand)
                 m_dragging_pointer = true;
 
-            (gaugeContainer_DAC.CircularGauges[0].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).DampeningEnabled = false;
-            (gaugeContainer_DAC.CircularGauges[1].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).DampeningEnabled = false;
+            gaugeContainer_DAC.CircularGauges[0].Pointers[0].DampeningEnabled = false;
+            gaugeContainer_DAC.CircularGauges[1].Pointers[0].DampeningEnabled = false;
             gaugeContainer_DAC.NumericIndicators[1].DampeningEnabled = false;
 
         }
@@ -781,13 +781,13 @@ namespace I2CDemo
                 if (l_dac_val > 1023)
                     l_dac_val = 1023;
 
-                (gaugeContainer_DAC.CircularGauges[0].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).DampeningEnabled = true;
+                gaugeContainer_DAC.CircularGauges[0].Pointers[0].DampeningEnabled = true;
 
-                (gaugeContainer_DAC.CircularGauges[0].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).Value = l_dac_val;
+                gaugeContainer_DAC.CircularGauges[0].Pointers[0].Value = l_dac_val;
 
                 gaugeContainer_DAC.NumericIndicators[0].Value = l_dac_val;
 
-                (gaugeContainer_DAC.CircularGauges[1].Pointers[0] as Dundas.Gauges.WinControl.CircularPointer).Value = l_dac_val * m_dac_source_voltage / 1024;
+                gaugeContainer_DAC.CircularGauges[1].Pointers[0].Value = l_dac_val * m_dac_source_voltage / 1024;
                 gaugeContainer_DAC.NumericIndicators[1].Value = l_dac_val * m_dac_source_voltage / 1024;
 
                 string btr = "";
