@@ -503,7 +503,7 @@ namespace I2CDemo
             // reg 0
             l_buffer[0] = (byte)Utilities.Convert_Value_To_Int("0x" + textBox_ADC_Reg_0.Text);
 
-            // Reg " 1"
+            // Reg 1
             l_buffer[1] = (byte)Utilities.Convert_Value_To_Int("0x" + textBox_ADC_Reg_1.Text);
 
             bool l_status = I2CM.Write(m_ADC_Slave_Addr,            // Slave Address
@@ -749,7 +749,7 @@ namespace I2CDemo
             // reg 0
             l_buffer[0] = (byte)Utilities.Convert_Value_To_Int("0x" + textBox_DAC_Reg_0.Text);
 
-            // Reg " 1"
+            // Reg 1
             l_buffer[1] = (byte)Utilities.Convert_Value_To_Int("0x" + textBox_DAC_Reg_1.Text);
 
 

@@ -15,8 +15,8 @@ namespace I2CDemo
       //*** *** global variables *** ***//
       bool m_ee_show_color_change         = true;
       Byte m_EE_Slave_Addr                = (Byte)0xA0;
-      Byte[] m_eeprom_array               = new byte[256];
-      Byte[] m_prior_eeprom_array         = new byte[256];
+      Byte[] m_eeprom_array               = new byte[EEPROM_SIZE];
+      Byte[] m_prior_eeprom_array         = new byte[EEPROM_SIZE];
 
       Byte m_Temp_Slave_Addr              = (Byte)0x92;
       Byte m_ADC_Slave_Addr               = (Byte)0x9A;
@@ -71,7 +71,7 @@ namespace I2CDemo
       Byte m_io_olat_reg                  = 0;
 
       const int EEPROM_SIZE               = 256;
-      const int OFF                       = 30;     //width of an EE grid column
+      const int EE_COLUMN_WIDTH           = 30;     //width of an EE grid column
 
       //the tab pages, in order; I2CHelp's help indices follow it
       enum TAB_INDEX { EEPROM_INDEX, TEMP_INDEX, ADC_INDEX, DAC_INDEX, IO_INDEX };
@@ -847,8 +847,8 @@ private void initialize_array()
    for (int index = 0; index < dataGridView_EE.ColumnCount; index++)
       {
       dataGridView_EE.Columns[index].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-      // Column width OFF is fixed, with auto-size off, so the 16×16 grid keeps its layout.
-      dataGridView_EE.Columns[index].Width = OFF;
+      // The column width is fixed, with auto-size off, so the 16×16 grid keeps its layout.
+      dataGridView_EE.Columns[index].Width = EE_COLUMN_WIDTH;
       }
 
    //initially clear the arrays
