@@ -9,7 +9,7 @@ using static I2CDemo.Tests.FormFixture;
 namespace I2CDemo.Tests
 {
     /// <summary>
-    /// Jobs 5 and 6: the ADC and DAC tabs.
+    /// The ADC and DAC tabs.
     /// </summary>
     [Collection("Form")]
     public class AdcDacTests

@@ -6,7 +6,7 @@ using static I2CDemo.Tests.FormFixture;
 namespace I2CDemo.Tests
 {
     /// <summary>
-    /// Jobs 2 and 3: the EEPROM tab, whole memory and one register.
+    /// The EEPROM tab, whole memory and one register.
     /// </summary>
     [Collection("Form")]
     public class EepromTests

@@ -6,7 +6,7 @@ using static I2CDemo.Tests.FormFixture;
 namespace I2CDemo.Tests
 {
     /// <summary>
-    /// Job 7: the I/O expander tab.
+    /// The I/O expander tab.
     /// </summary>
     [Collection("Form")]
     public class IoTests

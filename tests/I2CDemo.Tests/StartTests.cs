@@ -8,7 +8,7 @@ using Xunit;
 namespace I2CDemo.Tests
 {
     /// <summary>
-    /// Job 1: start, detection of the adapter and the board, and plugging the adapter in and out.
+    /// Start, detection of the adapter and the board, and plugging the adapter in and out.
     /// </summary>
     [Collection("Form")]
     public class StartTests

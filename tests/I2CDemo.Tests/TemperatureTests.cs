@@ -10,7 +10,7 @@ using static I2CDemo.Tests.FormFixture;
 namespace I2CDemo.Tests
 {
     /// <summary>
-    /// Job 4: the temperature tab's polling tick, chart, config bits and limit knob.
+    /// The temperature tab's polling tick, chart, config bits and limit knob.
     /// </summary>
     [Collection("Form")]
     public class TemperatureTests

@@ -8,7 +8,7 @@ using static I2CDemo.Tests.FormFixture;
 namespace I2CDemo.Tests
 {
     /// <summary>
-    /// Jobs 8 and 9: the About and Help windows.
+    /// The About and Help windows.
     /// </summary>
     [Collection("Form")]
     public class WindowTests
